@@ -1,6 +1,7 @@
 // The host's side of the Unity engine stand-in: not the engine. It does what the engine does around
-// the scripts: starts the game, assigns a script's fields as a scene would, runs frames and takes button presses and GUI clicks. Trigger
-// contacts are delivered with GameObject.SendMessage("OnTriggerEnter" or "OnTriggerStay", collider).
+// the scripts: starts the game, assigns a script's fields as a scene would, runs frames and takes
+// button presses and GUI clicks. Trigger contacts are delivered with
+// GameObject.SendMessage("OnTriggerEnter" or "OnTriggerStay", collider).
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
