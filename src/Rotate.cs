@@ -17,7 +17,7 @@ public class Rotate : MonoBehaviour {
 		if (temas.gameObject.name == "ROTATEE") {
 			Quaternion roto = transform.rotation;
 			
-			roto.z = 0.0f;
+			roto = Quaternion.Euler(roto.eulerAngles.x, roto.eulerAngles.y, 0.0f);
 			
 			transform.rotation = roto;
 		}

@@ -36,21 +36,21 @@ public AudioClip[] AllMusic;
 	}
 		
 		//bomba (1)
-	if (bombtimex < 12) {
+	if (bombtimex < 12 && !BOMB1.activeSelf) {
 		BOMB1.SetActive(true);
 		
 		GetComponent<AudioSource>().PlayOneShot(AllMusic[0]);
 	}
 		
 		//bomba (2)
-	if (bombtimex < 10) {
+	if (bombtimex < 10 && !BOMB2.activeSelf) {
 		BOMB2.SetActive(true);
 		
 		GetComponent<AudioSource>().PlayOneShot(AllMusic[1]);
 	}
 		
 		//bomba (3)
-	if (bombtimex < 8) {
+	if (bombtimex < 8 && !BOMB3.activeSelf) {
 		BOMB3.SetActive(true);
 		
 		GetComponent<AudioSource>().PlayOneShot(AllMusic[2]);

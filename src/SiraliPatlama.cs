@@ -36,35 +36,35 @@ public GameObject DOORXX;
 	}
 		
 	//bomba (1)
-	if (bombtimex < 26) {
+	if (bombtimex < 26 && !BOMB0.activeSelf) {
 		BOMB0.SetActive(true);
 		
 		GetComponent<AudioSource>().PlayOneShot(AllMusic[0]);
 	}
 		
 	//bomba (1)
-	if (bombtimex < 20) {
+	if (bombtimex < 20 && !BOMB1.activeSelf) {
 		BOMB1.SetActive(true);
 		
 		GetComponent<AudioSource>().PlayOneShot(AllMusic[1]);
 	}
 		
 	//bomba (2)
-	if (bombtimex < 14) {
+	if (bombtimex < 14 && !BOMB2.activeSelf) {
 		BOMB2.SetActive(true);
 		
 		GetComponent<AudioSource>().PlayOneShot(AllMusic[2]);
 	}
 		
 	//bomba (3)
-	if (bombtimex < 8) {
+	if (bombtimex < 8 && !BOMB3.activeSelf) {
 		BOMB3.SetActive(true);
 		
 		GetComponent<AudioSource>().PlayOneShot(AllMusic[3]);
 	}
 		
 	//bomba (4)
-	if (bombtimex < 2) {
+	if (bombtimex < 2 && !BOMB4.activeSelf) {
 		BOMB4.SetActive(true);
 		DOORX.SetActive(false);
 		

@@ -30,20 +30,20 @@ public class SiraliPatlama3 : MonoBehaviour {
 	private void Patla(){
 		
 		bombtimex-= Time.deltaTime;
-		if (bombtimex<13.0f)
+		if (bombtimex<13.0f && !BOMB3.activeSelf)
 		
 		{
 			BOMB3.SetActive(true);
 			GetComponent<AudioSource>().PlayOneShot(AllMusic[0]);
 		}
 		
-		if(bombtimex <7.0f)
+		if(bombtimex <7.0f && !BOMB2.activeSelf)
 		{
 			BOMB2.SetActive(true);
 			GetComponent<AudioSource>().PlayOneShot(AllMusic[1]);
 		}
 		
-		if (bombtimex <2.0f)
+		if (bombtimex <2.0f && !BOMB1.activeSelf)
 		{
 			BOMB1.SetActive(true);
 			GetComponent<AudioSource>().PlayOneShot(AllMusic[2]);

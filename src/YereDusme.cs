@@ -25,7 +25,7 @@ public class YereDusme : MonoBehaviour {
 		
 		puan-= Time.deltaTime;
 		kalpsay.text=puan.ToString();
-		if (Kalpsayisi<= 1.0f )
+		if (puan<= 1.0f )
 		{
 			oyunsonu.SetActive(true);
 			

@@ -81,6 +81,22 @@ namespace UnityEngine {
 			return AngleAxis(degrees.y, Vector3.up) * AngleAxis(degrees.x, Vector3.right) * AngleAxis(degrees.z, Vector3.forward);
 		}
 		
+		public static Quaternion Euler (float x, float y, float z) {
+			return Euler(new Vector3(x, y, z));
+		}
+		
+		/// <summary>
+		/// The angles in degrees that Euler turns back into this rotation.
+		/// </summary>
+		public Vector3 eulerAngles {
+			get {
+				float pitch = (float)Math.Asin(Math.Clamp(2 * (w * x - y * z), -1, 1));
+				float yaw = (float)Math.Atan2(2 * (x * z + w * y), 1 - 2 * (x * x + y * y));
+				float roll = (float)Math.Atan2(2 * (x * y + w * z), 1 - 2 * (x * x + z * z));
+				return new Vector3(pitch, yaw, roll) * Mathf.Rad2Deg;
+			}
+		}
+		
 		internal Quaternion Normalized () {
 			float length = (float)Math.Sqrt(x * x + y * y + z * z + w * w);
 			return length == 0 ? identity : new Quaternion(x / length, y / length, z / length, w / length);

@@ -130,9 +130,11 @@ public class CameraTests : Scene {
 	[Fact]
 	public void RotateeZoneZeroesTheRoll () {
 		Rotate car = Add<Rotate>("Car");
-		car.transform.rotation = new Quaternion(0.2f, 0, 0.5f, 0.8f);
+		car.transform.Rotate(new Vector3(20, 30, 40));
 		Contact(car, "ROTATEE");
-		Assert.Equal(0, car.transform.rotation.z);
-		Assert.True(car.transform.rotation.x > 0.2f);
+		Transform upright = new GameObject("Upright").transform;
+		upright.Rotate(new Vector3(20, 30, 0));
+		Near(upright.rotation * Vector3.forward, car.transform.rotation * Vector3.forward);
+		Near(upright.rotation * Vector3.up, car.transform.rotation * Vector3.up);
 	}
 }

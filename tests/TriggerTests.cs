@@ -73,13 +73,18 @@ public class TriggerTests : Scene {
 	
 	[Fact]
 	public void StagedBombsAppearAtTheirTimesWhileTheZoneStays () {
+		Sirali4Seri four = Add<Sirali4Seri>("Road");
 		Assert.Equal(new Dictionary<string, int> { { "DOORXX", 1 }, { "BOMB1", 1 }, { "BOMB2", 3 }, { "BOMB3", 5 }, { "BOMB4", 7 }, { "DOORX", 7 }, { "BombSystemS", 8 } },
-			Staged(Add<Sirali4Seri>("Road"), "BombSystemS", "DOORXX", "BOMB1", "BOMB2", "BOMB3", "BOMB4", "DOORX"));
+			Staged(four, "BombSystemS", "DOORXX", "BOMB1", "BOMB2", "BOMB3", "BOMB4", "DOORX"));
+		Assert.Equal(four.AllMusic.Take(3), Played(four));
+		SiraliPatlama five = Add<SiraliPatlama>("Road");
 		Assert.Equal(new Dictionary<string, int> { { "DOORXX", 2 }, { "BOMB0", 4 }, { "BOMB1", 10 }, { "BOMB2", 16 }, { "BOMB3", 22 }, { "BOMB4", 28 }, { "DOORX", 28 }, { "BombSystemY", 29 } },
-			Staged(Add<SiraliPatlama>("Road"), "BombSystemY", "DOORXX", "BOMB0", "BOMB1", "BOMB2", "BOMB3", "BOMB4", "DOORX"));
+			Staged(five, "BombSystemY", "DOORXX", "BOMB0", "BOMB1", "BOMB2", "BOMB3", "BOMB4", "DOORX"));
+		Assert.Equal(five.AllMusic.Take(5), Played(five));
 		SiraliPatlama3 third = Add<SiraliPatlama3>("Road");
 		Assert.Equal(new Dictionary<string, int> { { "BOMB3", 2 }, { "BOMB2", 8 }, { "BOMB1", 13 }, { "DOORX", 13 }, { "DOORXX", 13 }, { "BombSystemK", 14 } },
 			Staged(third, "BombSystemK", "BOMB3", "BOMB2", "BOMB1", "DOORX", "DOORXX"));
+		Assert.Equal(third.AllMusic.Take(3), Played(third));
 		Assert.False(third.BOMBTetikK);
 	}
 	
@@ -137,10 +142,9 @@ public class TriggerTests : Scene {
 		Assert.False(Contact(hearts, "KALP1"));
 		Assert.Equal(new[] { hearts.music, hearts.Music2 }, Played(hearts));
 		
-		hearts.Kalpsayisi = 1.5f;
-		Engine.Frame(0.1f);
+		hearts.puan = 1.55f;
+		Engine.Frame(0.5f);
 		Assert.False(hearts.oyunsonu.activeSelf);
-		hearts.Kalpsayisi = 1;
 		Engine.Frame(0.1f);
 		Assert.True(hearts.oyunsonu.activeSelf);
 	}
