@@ -48,96 +48,96 @@ public GameObject Sil8;
 		
 	}
 	
-	void OnTriggerEnter(Collider Effectt) {
+	void OnTriggerEnter(Collider temas) {
 		
-		if (Effectt.gameObject.name == "Olustur") {
+		if (temas.gameObject.name == "Olustur") {
 			Olustur.SetActive(true);
-			Destroy(Effectt.gameObject);
+			Destroy(temas.gameObject);
 		}
 		
-		if (Effectt.gameObject.name == "Olustur1") {
+		if (temas.gameObject.name == "Olustur1") {
 			Olustur1.SetActive(true);
-			Destroy(Effectt.gameObject);
+			Destroy(temas.gameObject);
 		}
 		
-		if (Effectt.gameObject.name == "Olustur2") {
+		if (temas.gameObject.name == "Olustur2") {
 			Olustur2.SetActive(true);
-			Destroy(Effectt.gameObject);
+			Destroy(temas.gameObject);
 		}
 		
-		if (Effectt.gameObject.name == "Olustur3") {
+		if (temas.gameObject.name == "Olustur3") {
 			Olustur3.SetActive(true);
-			Destroy(Effectt.gameObject);
+			Destroy(temas.gameObject);
 		}
 		
-		if (Effectt.gameObject.name == "Olustur4") {
+		if (temas.gameObject.name == "Olustur4") {
 			Olustur4.SetActive(true);
-			Destroy(Effectt.gameObject);
+			Destroy(temas.gameObject);
 		}
 		
-		if (Effectt.gameObject.name == "Olustur5") {
+		if (temas.gameObject.name == "Olustur5") {
 			Olustur5.SetActive(true);
-			Destroy(Effectt.gameObject);
+			Destroy(temas.gameObject);
 		}
 		
-		if (Effectt.gameObject.name == "Olustur6") {
+		if (temas.gameObject.name == "Olustur6") {
 			Olustur6.SetActive(true);
-			Destroy(Effectt.gameObject);
+			Destroy(temas.gameObject);
 		}
 		
-		if (Effectt.gameObject.name == "Olustur7") {
+		if (temas.gameObject.name == "Olustur7") {
 			Olustur7.SetActive(true);
-			Destroy(Effectt.gameObject);
+			Destroy(temas.gameObject);
 		}
 		
-		if (Effectt.gameObject.name == "Olustur8") {
+		if (temas.gameObject.name == "Olustur8") {
 			Olustur8.SetActive(true);
-			Destroy(Effectt.gameObject);
+			Destroy(temas.gameObject);
 		}
 		
-		if (Effectt.gameObject.name == "Sil") {
+		if (temas.gameObject.name == "Sil") {
 			Sil.SetActive(false);
-			Destroy(Effectt.gameObject);
+			Destroy(temas.gameObject);
 		}
 		
-		if (Effectt.gameObject.name == "Sil1") {
+		if (temas.gameObject.name == "Sil1") {
 			Sil1.SetActive(false);
-			Destroy(Effectt.gameObject);
+			Destroy(temas.gameObject);
 		}
 		
-		if (Effectt.gameObject.name == "Sil2") {
+		if (temas.gameObject.name == "Sil2") {
 			Sil2.SetActive(false);
-			Destroy(Effectt.gameObject);
+			Destroy(temas.gameObject);
 		}
 		
-		if (Effectt.gameObject.name == "Sil3") {
+		if (temas.gameObject.name == "Sil3") {
 			Sil3.SetActive(false);
-			Destroy(Effectt.gameObject);
+			Destroy(temas.gameObject);
 		}
 		
-		if (Effectt.gameObject.name == "Sil4") {
+		if (temas.gameObject.name == "Sil4") {
 			Sil4.SetActive(false);
-			Destroy(Effectt.gameObject);
+			Destroy(temas.gameObject);
 		}
 		
-		if (Effectt.gameObject.name == "Sil5") {
+		if (temas.gameObject.name == "Sil5") {
 			Sil5.SetActive(false);
-			Destroy(Effectt.gameObject);
+			Destroy(temas.gameObject);
 		}
 		
-		if (Effectt.gameObject.name == "Sil6") {
+		if (temas.gameObject.name == "Sil6") {
 			Sil6.SetActive(false);
-			Destroy(Effectt.gameObject);
+			Destroy(temas.gameObject);
 		}
 		
-		if (Effectt.gameObject.name == "Sil7") {
+		if (temas.gameObject.name == "Sil7") {
 			Sil7.SetActive(false);
-			Destroy(Effectt.gameObject);
+			Destroy(temas.gameObject);
 		}
 		
-		if (Effectt.gameObject.name == "Sil8") {
+		if (temas.gameObject.name == "Sil8") {
 			Sil8.SetActive(false);
-			Destroy(Effectt.gameObject);
+			Destroy(temas.gameObject);
 		}
 	}
 }

@@ -104,9 +104,9 @@ public class Tetik1 : MonoBehaviour {
 	/// BombSystem2 must stay inside for bombtime3 seconds in total before its bomb fires. The timer
 	/// is not reset when it leaves.
 	/// </summary>
-	void OnTriggerStay (Collider zemas ){
+	void OnTriggerStay (Collider temas ){
 		
-		if(zemas.gameObject.name == "BombSystem2")
+		if(temas.gameObject.name == "BombSystem2")
 		{
 			bombtime3-=Time.deltaTime;
 			if (bombtime3 <0.0f)
@@ -116,7 +116,7 @@ public class Tetik1 : MonoBehaviour {
 				DOOR33.SetActive(false);
 				DOOR333.SetActive(false);
 				GetComponent<AudioSource>().PlayOneShot(AllMusic[1]);
-				Destroy(zemas.gameObject);
+				Destroy(temas.gameObject);
 			}
 			
 		}

@@ -16,38 +16,38 @@ public class ses : MonoBehaviour {
 		
 	}
 	
-	void OnTriggerEnter (Collider Effectt ) {
+	void OnTriggerEnter (Collider temas ) {
 		
 		
-		if(Effectt.gameObject.name == "SES00")
+		if(temas.gameObject.name == "SES00")
 		{
 			GetComponent<AudioSource>().PlayOneShot(AllMusic[0]);	
 			// The trigger object is destroyed after its sound, so each one plays only once.
-			Destroy(Effectt.gameObject);
+			Destroy(temas.gameObject);
 		}
 		
-		if(Effectt.gameObject.name == "SES11")
+		if(temas.gameObject.name == "SES11")
 		{
 			GetComponent<AudioSource>().PlayOneShot(AllMusic[1]);	
-			Destroy(Effectt.gameObject);
+			Destroy(temas.gameObject);
 		}
 		
-		if(Effectt.gameObject.name == "SES22")
+		if(temas.gameObject.name == "SES22")
 		{
 			GetComponent<AudioSource>().PlayOneShot(AllMusic[2]);	
-			Destroy(Effectt.gameObject);
+			Destroy(temas.gameObject);
 		}
 		
-		if(Effectt.gameObject.name == "SES33")
+		if(temas.gameObject.name == "SES33")
 		{
 			GetComponent<AudioSource>().PlayOneShot(AllMusic[3]);	
-			Destroy(Effectt.gameObject);
+			Destroy(temas.gameObject);
 		}
 		
-		if(Effectt.gameObject.name == "SES44")
+		if(temas.gameObject.name == "SES44")
 		{
 			GetComponent<AudioSource>().PlayOneShot(AllMusic[4]);	
-			Destroy(Effectt.gameObject);
+			Destroy(temas.gameObject);
 		}
 		
 	}
