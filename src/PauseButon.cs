@@ -56,7 +56,7 @@ public class PauseButon : MonoBehaviour {
 		
 		if (showControls)
 		{
-			GUI.BeginGroup (new Rect (0, 0, Screen.width/1,Screen.height/1));
+			GUI.BeginGroup (new Rect (0, 0, Screen.width,Screen.height));
 			GUI.Box (new Rect(Screen.width/xgenis,Screen.height/ygenis, Screen.width/xgen,Screen.width/ygen), string.Empty, kutu);
 			if(GUI.Button(new Rect(Screen.width/bir,Screen.width/butonx,Screen.width/2*0.4f,Screen.height/2*0.4f),ResumeTexture,pausestil))
 			{

@@ -12,7 +12,7 @@ public class crasres : MonoBehaviour {
 	void OnGUI () {
 		
 		///// RESET BUTTON //////
-		if(GUI.Button(new Rect(Screen.width/2*0,Screen.height/2*0,Screen.width/2*2,Screen.height/2*3),RestartTexture,pausestil))
+		if(GUI.Button(new Rect(0,0,Screen.width/2*2,Screen.height/2*3),RestartTexture,pausestil))
 		{
 			
 			// Reloads the current scene.
