@@ -35,7 +35,7 @@ public GameObject DOORXX;
 		DOORXX.SetActive(false);
 	}
 		
-	//bomba (1)
+	//bomba (0)
 	if (bombtimex < 26 && !BOMB0.activeSelf) {
 		BOMB0.SetActive(true);
 		
